@@ -77,7 +77,7 @@ namespace Telerik.Windows.Controls.Charting
             this.Children.Add(bars);
             foreach (var mapping in mappings)
             {
-                foreach (var item in mapping.ItemsSource ?? new object[0])
+                foreach (var item in mapping.ItemsSource)
                 {
                     bars.Children.Add(new Rectangle
                     {
