@@ -49,10 +49,9 @@ namespace Axis_Labels_With_Converter_WPF
 
         void ChartArea_LayoutUpdated(object sender, System.EventArgs e)
         {
-            RadChart chart = sender as RadChart ?? this.RadChart1;
             // The horizontal axis label container exists only once the chart area has been laid
             // out, so until it appears this handler simply returns and waits for a later pass.
-            var hAxisParent = chart.DefaultView.ChartArea.FindChildByType<Telerik.Windows.Controls.Charting.HorizontalAxisLabels2D>();
+            var hAxisParent = this.RadChart1.DefaultView.ChartArea.FindChildByType<Telerik.Windows.Controls.Charting.HorizontalAxisLabels2D>();
             if (hAxisParent == null)
             {
                 return;
