@@ -44,23 +44,23 @@ namespace Axis_Labels_With_Converter_WPF
             this.RadChart1.SeriesMappings.Add(series);
             // Labels are styled after layout rather than here, because the axis labels are not
             // created yet when the constructor runs.
-            this.RadChart1.DefaultView.ChartArea.LayoutUpdated += new System.EventHandler(this.ChartArea_LayoutUpdated);
+            this.RadChart1.DefaultView.ChartArea.LayoutUpdated += new EventHandler(this.ChartArea_LayoutUpdated);
         }
 
-        void ChartArea_LayoutUpdated(object sender, System.EventArgs e)
+        void ChartArea_LayoutUpdated(object sender, EventArgs e)
         {
             // The horizontal axis label container exists only once the chart area has been laid
             // out, so until it appears this handler simply returns and waits for a later pass.
-            var hAxisParent = this.RadChart1.DefaultView.ChartArea.FindChildByType<Telerik.Windows.Controls.Charting.HorizontalAxisLabels2D>();
+            var hAxisParent = this.RadChart1.DefaultView.ChartArea.FindChildByType<HorizontalAxisLabels2D>();
             if (hAxisParent == null)
             {
                 return;
             }
             // LayoutUpdated fires on every layout pass, so the style is set again each time, which
             // also reaches labels the chart creates after the first pass.
-            var hAxisChildLabels = hAxisParent.ChildrenOfType<Telerik.Windows.Controls.Charting.AxisLabel2D>();
+            var hAxisChildLabels = hAxisParent.ChildrenOfType<AxisLabel2D>();
             var style = this.Resources["CustomLabel"] as Style;
-            foreach (Telerik.Windows.Controls.Charting.AxisLabel2D label in hAxisChildLabels)
+            foreach (AxisLabel2D label in hAxisChildLabels)
             {
                 // here we assume that all children labels will get the same style
                 label.Style = style;
@@ -78,7 +78,7 @@ namespace Axis_Labels_With_Converter_WPF
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            Telerik.Windows.Controls.Charting.TickPoint val = value as Telerik.Windows.Controls.Charting.TickPoint;
+            TickPoint val = value as TickPoint;
             // The tick's label text is read as an integer, so "3" becomes "Three".
             int intval = int.Parse(val.Label);
             string returnval = "";
